@@ -7,7 +7,7 @@ using Sarafi.Domin.Entities.Setting;
 using Sarafi.Domin.Entities.User;
 using Sarafi.Domin.Entities.Coding;
 
-using Sarafi.Persistence.Converter.UserEncryptConverter;
+using static Sarafi.Persistence.Converter.UserEncryptConverter;
 
 namespace Sarafi.Persistence
 {

@@ -1,7 +1,7 @@
 using Leasing.Domain.Entities.dbFile;
 using Microsoft.EntityFrameworkCore;
 using Sarafi.Domin.Entities.File;
-using Sarafi.Persistence.Converter.FileEncryptConverter;
+using static Sarafi.Persistence.Converter.FileEncryptConverter;
 
 namespace Leasing.Persistence.dbFile;
 
