@@ -1,7 +1,7 @@
 namespace Common.Enums
 {
     /// <summary>
-    /// How an application setting's value is entered; Add rows pick their value from ValueList.
+    /// The kind of an application setting's value; rows that leave it unset take None.
     /// </summary>
     public enum TValue
     {
