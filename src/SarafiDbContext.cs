@@ -183,8 +183,8 @@ namespace Sarafi.Persistence
             {
                 // UserIp is part of the key and passes through the encryption converter. Lookups
                 // by key compare the converted value, so the converter must turn the same input
-                // into the same output every time.
-                entity.Property(t => t.UserIp).HasConversion<string>(stringEncrypt).HasColumnType("varchar(max)");
+                // into the same output every time. A key column cannot be varchar(max) on SQL Server.
+                entity.Property(t => t.UserIp).HasConversion<string>(stringEncrypt).HasColumnType("varchar(450)");
                 entity.Property(t => t.Token).HasConversion<string>(stringEncrypt).HasColumnType("varchar(max)");
             });
 

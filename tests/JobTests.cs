@@ -178,7 +178,7 @@ public class JobTests
         using var db = layer.Main();
 
         var admin = db.Users.Single();
-        Assert.Equal(("admin", "مدیر سیستم", Role.Admin, true), (admin.UserName, admin.FullName, admin.Role, admin.Active));
+        Assert.Equal(("admin", "مدیر سیستم", Role.Admin, true, false), (admin.UserName, admin.FullName, admin.Role, admin.Active, admin.IsChangedPassword));
         Assert.Equal(Convert.ToHexStringLower(SHA512.HashData(Encoding.UTF8.GetBytes("admin123456"))), admin.Password);
         Assert.Equal("8", db.applicationSettings.Single(s => s.Group == "PasswordPolicy" && s.Key == "MinLength").Value);
         Assert.Equal(TValue.Add, db.applicationSettings.Single(s => s.ID == 16).Tvalue);

@@ -9,14 +9,20 @@ namespace Sarafi.Persistence.Tests;
 public class RepositoryRuleTests
 {
     [Fact]
-    public async Task Batch_whose_written_rows_differ_from_its_count_fails()
+    public async Task Batch_that_also_writes_related_rows_succeeds()
     {
         using var layer = new Layer();
         var roles = layer.Repository<RoleSarafData>();
+        var fileRoles = layer.FileRepository<UserRoleData>();
+        UserRoleData WithNewUser() => new() { User = new User { FullName = "f", UserName = "u", Password = "p", PhoneNumber = "0", Email = "e" } };
 
-        // Each role row also writes its new Saraf: two rows for one entity.
-        Assert.Null(await roles.Add([new RoleSarafData { UserId = 1, Saraf = new Saraf() }]));
-        Assert.False(await roles.AddBoolean([new RoleSarafData { UserId = 1, Saraf = new Saraf() }]));
+        // Each role row also writes its new Saraf or User: two rows for one entity.
+        Assert.NotNull(await roles.Add([new RoleSarafData { UserId = 1, Saraf = new Saraf() }]));
+        Assert.True(await roles.AddBoolean([new RoleSarafData { UserId = 1, Saraf = new Saraf() }]));
+        Assert.NotNull(await fileRoles.Add([WithNewUser()]));
+        Assert.True(await fileRoles.AddBoolean([WithNewUser()]));
+        Assert.Equal(2, roles.GetNoTrack().Count(r => r.SarafId != null));
+        Assert.Equal(2, fileRoles.GetNoTrack().Count());
     }
 
     [Fact]
@@ -49,18 +55,26 @@ public class RepositoryRuleTests
     }
 
     [Fact]
-    public async Task Nothing_is_written_when_IsSaved_is_false()
+    public async Task IsSaved_false_writes_nothing_and_reports_failure()
     {
         using var layer = new Layer();
         var messages = layer.Repository<SentMessage>();
         var documents = layer.FileRepository<inq06AuditReport>();
-        var message = new SentMessage { Text = "draft" };
+        var message = (await messages.Add(new SentMessage { Text = "kept" }))!;
+        var document = await documents.Add(new inq06AuditReport { FileName = "kept.pdf" });
+        message.Text = "changed";
+        document.FileName = "changed.pdf";
 
-        Assert.Same(message, await messages.Add(message, IsSaved: false));
-        Assert.True(await messages.AddBoolean(new SentMessage(), IsSaved: false));
-        Assert.NotNull(await documents.Add(new inq06AuditReport(), IsSaved: false));
-        Assert.False(await messages.Any(m => true));
-        Assert.False(await documents.Any(d => true));
+        Assert.Null(await messages.Add(new SentMessage(), IsSaved: false));
+        Assert.False(await messages.AddBoolean(new SentMessage(), IsSaved: false));
+        Assert.False(await messages.UpdateBoolean(message, IsSaved: false));
+        Assert.False(await messages.Delete(message, IsSaved: false));
+        Assert.Null(await documents.Add(new inq06AuditReport(), IsSaved: false));
+        Assert.False(await documents.AddBoolean(new inq06AuditReport(), IsSaved: false));
+        Assert.False(await documents.UpdateBoolean(document, IsSaved: false));
+        Assert.False(await documents.Delete(document, IsSaved: false));
+        Assert.Equal(["kept"], messages.GetNoTrack().Select(m => m.Text).ToList());
+        Assert.Equal(["kept.pdf"], documents.GetNoTrack().Select(d => d.FileName).ToList());
     }
 }
 

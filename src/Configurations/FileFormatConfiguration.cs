@@ -19,7 +19,7 @@ namespace Sarafi.Persistence.Configurations
                 new FileFormat() { ID = 2, Type = "jpg", Content = "image/jpeg" },
                 new FileFormat() { ID = 3, Type = "doc", Content = "application/msword" },
                 new FileFormat() { ID = 4, Type = "docx", Content = "application/vnd.openxmlformats-officedocument.wordprocessingml.document" }, 
-                new FileFormat() { ID = 5, Type = "xlsx", Content = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet" }, 
+                new FileFormat() { ID = 5, Type = "xls", Content = "application/vnd.ms-excel" }, 
                 new FileFormat() { ID = 6, Type = "xlsx", Content = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet" },
                 new FileFormat() { ID = 7, Type = "png", Content = "image/png" },
                 new FileFormat() { ID = 8, Type = "gif", Content = "image/gif" },

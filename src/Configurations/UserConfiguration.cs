@@ -7,7 +7,7 @@ namespace Sarafi.Persistence.Configurations
 {
     /// <summary>
     /// Seeds the first administrator account so the portal can be entered after the database is
-    /// created.
+    /// created. Its password is marked as not yet changed, so a new one can be required.
     /// </summary>
     internal class UserConfiguration : IEntityTypeConfiguration<User>
     {
@@ -25,7 +25,7 @@ namespace Sarafi.Persistence.Configurations
                     Email= "admin@mail.example",
                     IsConfirmedEmail= true,
                     Provider = SendMessageProvider.InfoBip,
-                    IsChangedPassword= true,
+                    IsChangedPassword= false,
                     Role=Role.Admin,
                    UserName= "admin",
                     Active=true,

@@ -22,13 +22,14 @@ namespace Sarafi.Persistence.Repositories
         #region Querys
 
         /// <summary>
-        /// Runs on a context from GetNoTrack that is never disposed. The catch only rethrows.
+        /// Runs on a context of its own that is disposed after the query. The catch only rethrows.
         /// </summary>
         public async Task<bool> Any(Expression<Func<T, bool>> predicate)
         {
             try
             {
-                return await GetNoTrack().AnyAsync(predicate);
+                using SarafiFileDbContext context = await _context.CreateDbContextAsync();
+                return await context.Set<T>().AnyAsync(predicate);
             }catch (Exception e) { throw e; }
         }
 
@@ -37,13 +38,12 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context = await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context = await _context.CreateDbContextAsync();
                 await context.Set<T>().AddAsync(entity);
                 // With IsSaved false, the entity is only added to a fresh context that is then
-                // dropped. Nothing is written and nothing can save it later, yet the entity is
-                // still returned.
+                // dropped. Nothing is written and nothing can save it later, so null is returned.
                 if (IsSaved) { if (await context.SaveChangesAsync() > 0) { return entity; } }
-                else { return entity;}
+                else { return null;}
                 return null;
 
             }
@@ -54,12 +54,12 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context = await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context = await _context.CreateDbContextAsync();
                 await context.Set<T>().AddRangeAsync(entities);
                 // SaveChangesAsync counts every row written, including related entities added
-                // through navigation properties. A graph with children can therefore exceed
-                // entities.Count and report failure even though everything was saved.
-                if (await context.SaveChangesAsync() == entities.Count)
+                // through navigation properties, so a graph with children can exceed
+                // entities.Count.
+                if (await context.SaveChangesAsync() >= entities.Count)
                 { return entities; }
                 return null;
             }
@@ -70,10 +70,10 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
                 await context.AddAsync(entity);
                     if (IsSaved) {return (await context.SaveChangesAsync()) < 1 ? false : true; }
-                    else {return true; }
+                    else {return false; }
             }
             catch(Exception e){return false;}
             }
@@ -82,9 +82,9 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
                 await context.Set<T>().AddRangeAsync(entities);
-                if (await context.SaveChangesAsync() == entities.Count)
+                if (await context.SaveChangesAsync() >= entities.Count)
                 { return true; }
                 return false;
 
@@ -97,7 +97,7 @@ namespace Sarafi.Persistence.Repositories
            
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
 
                 // Marking the entity Modified on a new context writes every mapped column, not
                 // just the changed ones. The entity must carry its key, and the count must be
@@ -114,7 +114,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
                 // An empty collection saves zero rows, which matches Count 0, so the empty
                 // collection is returned as success.
                 foreach(var entity in entities)context.Entry(entity).State=EntityState.Modified; 
@@ -131,13 +131,13 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
 
                  context.Entry(entity).State = EntityState.Modified;
                 // With IsSaved false, the Modified state lives only in this discarded context, so
-                // true is returned without any write.
+                // false is returned without any write.
                 if (IsSaved)                { return await context.SaveChangesAsync()>0; }
-                    return true;
+                    return false;
             }
             catch (Exception e) { return false; }
 
@@ -147,7 +147,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
                 foreach (var entity in entities) context.Entry(entity).State = EntityState.Modified;
 
                 if (await context.SaveChangesAsync() == entities.Count) { return true; }
@@ -161,12 +161,12 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
                 context.Set<T>().Remove(entity);
-                // With IsSaved false, this returns true without deleting anything. Otherwise
+                // With IsSaved false, this returns false without deleting anything. Otherwise
                 // success requires exactly one affected row, so cascade deletes tracked here make
                 // it false.
-                return !IsSaved||await context.SaveChangesAsync() == 1 ? true : false;
+                return IsSaved&&await context.SaveChangesAsync() == 1 ? true : false;
             }
             catch (Exception e) { return false; }
         }
@@ -174,9 +174,9 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                SarafiFileDbContext context =await _context.CreateDbContextAsync();
-                // Remove attaches untracked entities first, so each needs a valid key. The
-                // duplicate-count rule from the batch add also applies here.
+                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                // Remove attaches untracked entities first, so each needs a valid key. Success
+                // needs exactly one deleted row per entity.
                 context.Set<T>().RemoveRange(entities);
               
                 if (await context.SaveChangesAsync() == entities.Count) { return true; }

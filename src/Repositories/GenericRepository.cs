@@ -8,6 +8,8 @@ namespace Sarafi.Persistence.Repositories;
 /// <summary>
 /// Each operation creates its own short-lived context from the factory. Entities are therefore
 /// never tracked from one call to the next, and each save covers only what that call attached.
+/// With IsSaved false nothing is written, as no later save can reach that context, so the call
+/// reports failure.
 /// </summary>
 public class GenericRepository<T> : IGenericRepository<T> where T : class
 {
@@ -49,7 +51,7 @@ public class GenericRepository<T> : IGenericRepository<T> where T : class
                         return null;
                 }
                 else
-                    return entity;
+                    return null;
             }
         }
         catch (Exception ex)
@@ -64,10 +66,9 @@ public class GenericRepository<T> : IGenericRepository<T> where T : class
             using (var context = _contextFactory.CreateDbContext())
             {
                 await context.AddRangeAsync(entities);
-                // The result is non-null only when the rows written equal entities.Count. For
-                // example, 3 entities that also insert 2 related rows give 5, not 3, so null is
-                // returned.
-                if (await context.SaveChangesAsync() == entities.Count)
+                // The result is non-null when at least entities.Count rows were written; related
+                // rows inserted with the entities add to that count.
+                if (await context.SaveChangesAsync() >= entities.Count)
                     return entities;
                 else
                     return null;
@@ -93,7 +94,7 @@ public class GenericRepository<T> : IGenericRepository<T> where T : class
                         return false;
                 }
                 else
-                    return true;
+                    return false;
             }
         }
         catch (Exception)
@@ -108,9 +109,8 @@ public class GenericRepository<T> : IGenericRepository<T> where T : class
             using (var context = _contextFactory.CreateDbContext())
             {
                 await context.AddRangeAsync(entities);
-                // Success needs the affected row count to match the number of entities exactly, as
-                // in the other batch Add.
-                if (await context.SaveChangesAsync() == entities.Count)
+                // Success needs at least one written row per entity, as in the other batch Add.
+                if (await context.SaveChangesAsync() >= entities.Count)
                     return true;
                 else
                     return false;
@@ -171,7 +171,7 @@ public class GenericRepository<T> : IGenericRepository<T> where T : class
                 if (IsSaved)
                     return await context.SaveChangesAsync() > 0 ? true : false;
                 else
-                    return true;
+                    return false;
             }
         }
         catch (Exception)
@@ -216,7 +216,7 @@ public class GenericRepository<T> : IGenericRepository<T> where T : class
                         return false;
                 }
                 else
-                    return true;
+                    return false;
             }
         }
         catch (Exception)
