@@ -13,11 +13,11 @@ namespace Sarafi.Persistence.Repositories
 {
     public class FileGenericRepository<T> : IFileGenericRepository<T> where T : class
     {
-        private readonly IDbContextFactory<SarafiFileDbContext> _context;
+        private readonly IDbContextFactory<SarafiFileDbContext> _contextFactory;
 
         public FileGenericRepository(IDbContextFactory<SarafiFileDbContext> contextFactory)
         {
-            _context = contextFactory;
+            _contextFactory = contextFactory;
         }
         #region Querys
 
@@ -28,7 +28,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context = await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context = await _contextFactory.CreateDbContextAsync();
                 return await context.Set<T>().AnyAsync(predicate);
             }catch (Exception e) { throw e; }
         }
@@ -38,7 +38,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context = await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context = await _contextFactory.CreateDbContextAsync();
                 await context.Set<T>().AddAsync(entity);
                 // With IsSaved false, the entity is only added to a fresh context that is then
                 // dropped. Nothing is written and nothing can save it later, so null is returned.
@@ -54,7 +54,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context = await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context = await _contextFactory.CreateDbContextAsync();
                 await context.Set<T>().AddRangeAsync(entities);
                 // SaveChangesAsync counts every row written, including related entities added
                 // through navigation properties, so a graph with children can exceed
@@ -70,7 +70,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
                 await context.AddAsync(entity);
                     if (IsSaved) {return (await context.SaveChangesAsync()) < 1 ? false : true; }
                     else {return false; }
@@ -82,7 +82,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
                 await context.Set<T>().AddRangeAsync(entities);
                 if (await context.SaveChangesAsync() >= entities.Count)
                 { return true; }
@@ -97,7 +97,7 @@ namespace Sarafi.Persistence.Repositories
            
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
 
                 // Marking the entity Modified on a new context writes every mapped column, not
                 // just the changed ones. The entity must carry its key, and the count must be
@@ -114,7 +114,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
                 // An empty collection saves zero rows, which matches Count 0, so the empty
                 // collection is returned as success.
                 foreach(var entity in entities)context.Entry(entity).State=EntityState.Modified; 
@@ -131,7 +131,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
 
                  context.Entry(entity).State = EntityState.Modified;
                 // With IsSaved false, the Modified state lives only in this discarded context, so
@@ -147,7 +147,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
                 foreach (var entity in entities) context.Entry(entity).State = EntityState.Modified;
 
                 if (await context.SaveChangesAsync() == entities.Count) { return true; }
@@ -161,7 +161,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
                 context.Set<T>().Remove(entity);
                 // With IsSaved false, this returns false without deleting anything. Otherwise
                 // success requires exactly one affected row, so cascade deletes tracked here make
@@ -174,7 +174,7 @@ namespace Sarafi.Persistence.Repositories
         {
             try
             {
-                using SarafiFileDbContext context =await _context.CreateDbContextAsync();
+                using SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
                 // Remove attaches untracked entities first, so each needs a valid key. Success
                 // needs exactly one deleted row per entity.
                 context.Set<T>().RemoveRange(entities);
@@ -196,7 +196,7 @@ namespace Sarafi.Persistence.Repositories
         /// Every call creates a new context and never disposes it. The query runs against that
         /// context whenever it is enumerated, and entities come back untracked.
         /// </summary>
-        public IQueryable<T> GetNoTrack() { return _context.CreateDbContext().Set<T>().AsNoTracking().AsQueryable<T>();}
+        public IQueryable<T> GetNoTrack() { return _contextFactory.CreateDbContext().Set<T>().AsNoTracking().AsQueryable<T>();}
 
         #endregion
 
@@ -211,9 +211,9 @@ namespace Sarafi.Persistence.Repositories
         /// </summary>
         public async Task<(DbContext, IDbContextTransaction)> BeginTransactionAsync()
         {
-            SarafiFileDbContext context =await _context.CreateDbContextAsync();
-            var _transaction =await context.Database.BeginTransactionAsync();
-            return (context,_transaction);
+            SarafiFileDbContext context =await _contextFactory.CreateDbContextAsync();
+            var transaction =await context.Database.BeginTransactionAsync();
+            return (context,transaction);
         }
 
         public async Task CommitTransactionAsync(DbContext context,IDbContextTransaction transaction)
