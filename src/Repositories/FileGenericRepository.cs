@@ -196,7 +196,7 @@ namespace Sarafi.Persistence.Repositories
         /// Every call creates a new context and never disposes it. The query runs against that
         /// context whenever it is enumerated, and entities come back untracked.
         /// </summary>
-        public IQueryable<T> GetNoTrack() { return _contextFactory.CreateDbContext().Set<T>().AsNoTracking().AsQueryable<T>();}
+        public IQueryable<T> GetNoTrack() { return _contextFactory.CreateDbContext().Set<T>().AsNoTracking();}
 
         #endregion
 

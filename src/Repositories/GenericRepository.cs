@@ -250,8 +250,7 @@ public class GenericRepository<T> : IGenericRepository<T> where T : class
     {
         return _contextFactory.CreateDbContext()
                               .Set<T>()
-                              .AsNoTracking()
-                              .AsQueryable();
+                              .AsNoTracking();
     }
     /// <summary>
     /// The caller owns the returned context and transaction and must pass both to
