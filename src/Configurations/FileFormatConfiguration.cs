@@ -34,8 +34,8 @@ namespace Sarafi.Persistence.Configurations
     }
 
     /// <summary>
-    /// Seeds the upload rules. The two numbers passed to the constructor are the rule ID and a
-    /// second value defined by FileLaw, which is not shown.
+    /// Seeds the upload rules. The two numbers passed to the constructor are the rule ID and the
+    /// inquiry (announcement level) whose files the rule governs.
     /// </summary>
     public class UploadFileConfiguration : IEntityTypeConfiguration<FileLaw>
     {
